@@ -1,0 +1,13 @@
+using System;
+
+namespace Borland.Delphi {
+
+public class TUnitNameAttribute : Attribute {
+    public string UnitName;
+
+    public TUnitNameAttribute(string UnitName) {
+        this.UnitName = UnitName;
+    }
+}
+
+}

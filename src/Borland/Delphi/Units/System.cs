@@ -1,0 +1,13 @@
+using System.Text;
+
+namespace Borland.Delphi.Units {
+
+public class System {
+    public static Encoding AnsiEncoding;
+
+    static System() {
+        AnsiEncoding = Encoding.Default;
+    }
+}
+
+}

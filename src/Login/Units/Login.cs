@@ -1,0 +1,6 @@
+namespace Login.Units {
+
+public class Login {
+}
+
+}

@@ -1,0 +1,6 @@
+namespace Welcome.Units {
+
+public class Welcome {
+}
+
+}
