@@ -101,8 +101,7 @@ namespace Login
 
       public virtual object __n44d8890f883820620ec58307()
       {
-        object e = new TWebForm1();
-        return e;
+        return new TWebForm1();
       }
     }
   }

@@ -69,8 +69,7 @@ namespace Welcome
 
       public virtual object __n44d8890f883820620ec58307()
       {
-        object e = new TWebForm1();
-        return e;
+        return new TWebForm1();
       }
     }
   }

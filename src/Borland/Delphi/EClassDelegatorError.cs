@@ -37,18 +37,15 @@ public class EClassDelegatorError : Exception {
         }
 
         public virtual object __n44d8890f883820620ec58307() {
-            object e = new EClassDelegatorError();
-            return e;
+            return new EClassDelegatorError();
         }
 
         public virtual object __n44d8890f883820620ec58307(string message) {
-            object e = new EClassDelegatorError(message);
-            return e;
+            return new EClassDelegatorError(message);
         }
 
         public virtual object __n44d8890f883820620ec58307(string message, Exception innerException) {
-            object e = new EClassDelegatorError(message, innerException);
-            return e;
+            return new EClassDelegatorError(message, innerException);
         }
     }
 

@@ -38,18 +38,15 @@ public class EDiskFull : ERuntimeError {
         }
 
         public override object __n44d8890f883820620ec58307() {
-            object e = new EDiskFull();
-            return e;
+            return new EDiskFull();
         }
 
         public override object __n44d8890f883820620ec58307(string message) {
-            object e = new EDiskFull(message);
-            return e;
+            return new EDiskFull(message);
         }
 
         public override object __n44d8890f883820620ec58307(string message, Exception innerException) {
-            object e = new EDiskFull(message, innerException);
-            return e;
+            return new EDiskFull(message, innerException);
         }
     }
 

@@ -38,18 +38,15 @@ public class EInvalidInput : ERuntimeError {
         }
 
         public override object __n44d8890f883820620ec58307() {
-            object e = new EInvalidInput();
-            return e;
+            return new EInvalidInput();
         }
 
         public override object __n44d8890f883820620ec58307(string message) {
-            object e = new EInvalidInput(message);
-            return e;
+            return new EInvalidInput(message);
         }
 
         public override object __n44d8890f883820620ec58307(string message, Exception innerException) {
-            object e = new EInvalidInput(message, innerException);
-            return e;
+            return new EInvalidInput(message, innerException);
         }
     }
 

@@ -37,18 +37,15 @@ public class ERuntimeError : Exception {
         }
 
         public virtual object __n44d8890f883820620ec58307() {
-            object e = new ERuntimeError();
-            return e;
+            return new ERuntimeError();
         }
 
         public virtual object __n44d8890f883820620ec58307(string message) {
-            object e = new ERuntimeError(message);
-            return e;
+            return new ERuntimeError(message);
         }
 
         public virtual object __n44d8890f883820620ec58307(string message, Exception innerException) {
-            object e = new ERuntimeError(message, innerException);
-            return e;
+            return new ERuntimeError(message, innerException);
         }
     }
 

@@ -109,8 +109,7 @@ internal class FileTextDeviceFactory : ITextDeviceFactory {
         }
 
         public virtual object __n44d8890f883820620ec58307() {
-            object e = new FileTextDeviceFactory();
-            return e;
+            return new FileTextDeviceFactory();
         }
     }
 
