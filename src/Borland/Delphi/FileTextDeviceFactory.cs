@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 namespace Borland.Delphi {
 internal class FileTextDeviceFactory : ITextDeviceFactory {
     public int Open(Text t, ushort Mode) {
-        int e = 0;
         if (t.Mode - 55217U <= 2U) {
             if (Mode == 55217U) {
                 t.Reader = new System.IO.StreamReader(t.Filename, Units.System.AnsiEncoding, true);
@@ -19,19 +18,18 @@ internal class FileTextDeviceFactory : ITextDeviceFactory {
                 t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219U);
                 t.Reader = null;
             }
-            if (e == 0) t.Mode = Mode;
+            t.Mode = Mode;
         }
-        return e;
+        return 0;
     }
 
     public int Close(Text t) {
-        if ((t.Reader != null)) ((System.IO.StreamReader)(t.Reader)).BaseStream.Close();
-        if ((t.Writer != null)) ((System.IO.StreamWriter)(t.Writer)).BaseStream.Close();
+        if (t.Reader != null) ((System.IO.StreamReader)t.Reader).BaseStream.Close();
+        if (t.Writer != null) ((System.IO.StreamWriter)t.Writer).BaseStream.Close();
         t.Reader = null;
         t.Writer = null;
         t.Mode = 55216;
-        int e = 0;
-        return e;
+        return 0;
     }
 
     public FileTextDeviceFactory() {
